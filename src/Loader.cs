@@ -21,7 +21,7 @@ public class Loader : BasePlugin
     {
         Logger = Log;
         Log.LogMessage("Loading EvadeFix");
-        (new Harmony(MODNAME)).PatchAll(typeof(EvadePatches));
+        new Harmony(MODNAME).PatchAll(typeof(EvadePatches));
         Log.LogMessage("Loaded EvadeFix");
     }
 }
