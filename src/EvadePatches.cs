@@ -26,10 +26,10 @@ namespace EvadeFix
                 return true;
             }
             var trueInputVel = __instance.m_owner.Locomotion.GetInputMoveVector(true);
-            Vector3 vector = trueInputVel * moveSpeed + __instance.m_owner.Locomotion.GetExternalPushForce();
+            Vector3 targetVel = trueInputVel * moveSpeed + __instance.m_owner.Locomotion.GetExternalPushForce();
             // Lerps toward the target with the acceleration factor while there is input or push,
             // otherwise with the stop factor, so a zero target eases down.
-            PLOC_Base.m_horVelInputCurrent = Vector3.Lerp(PLOC_Base.m_horVelInputCurrent, vector, (vector.sqrMagnitude > 0f) ? __instance.m_owner.PlayerData.throttleSmoothAcc : __instance.m_owner.PlayerData.throttleSmoothStop);
+            PLOC_Base.m_horVelInputCurrent = Vector3.Lerp(PLOC_Base.m_horVelInputCurrent, targetVel, targetVel.sqrMagnitude > 0f ? __instance.m_owner.PlayerData.throttleSmoothAcc : __instance.m_owner.PlayerData.throttleSmoothStop);
             // Drops any vertical component so the shared value stays horizontal.
             PLOC_Base.m_horVelInputCurrent = new Vector3(PLOC_Base.m_horVelInputCurrent.x, 0f, PLOC_Base.m_horVelInputCurrent.z);
 
